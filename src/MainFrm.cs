@@ -99,7 +99,9 @@ namespace VideoCaptureLibraryDemo
         //     Initialize settings
         private void InitializeSettings()
         {
-            Size = Settings.Size;
+            // An empty stored size means none was saved yet; the form then keeps its own size.
+            if (!Settings.Size.IsEmpty)
+                Size = Settings.Size;
             Location = Settings.Location;
 
             alwaysOnTopToolStripMenuItem.Checked = Settings.AlwaysOnTop;
@@ -604,7 +606,10 @@ namespace VideoCaptureLibraryDemo
         private void MainFrm_Resize(object sender, EventArgs e)
         {
             // The capture window is resized on every resize. The size is stored only in the normal
-            // state.
+            // state. A resize while InitializeComponent scales the form comes before the device
+            // exists and is passed over; InitializeSettings sets the stored size after it.
+            if (videoCaptureDevice == null)
+                return;
             videoCaptureDevice.AdjustCaptureWindowSize();
 
             if (WindowState == FormWindowState.Normal)
