@@ -305,7 +305,9 @@ namespace VideoCaptureLibraryDemo
         //     Called when Exit menu item is clicked
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Application.Exit();
+            // Closing the main window ends the application and raises FormClosed, which frees the
+            // device; Application.Exit does not raise FormClosed under Mono.
+            Close();
         }
 
         //
