@@ -287,9 +287,9 @@ namespace VideoCaptureLibraryDemo
                     registryKey = Registry.CurrentUser.CreateSubKey("Software\\" + GetAssemblyInfo.AssemblyCompany + "\\" + GetAssemblyInfo.AssemblyProduct);
                 }
                 // The setter writes the enum name, such as "Samples16Bits", through ToString().
-                // The default "16-Bits" matches no case, as would any other unknown text. Then the
-                // field keeps its current value, which starts as Samples16Bits.
-                switch ((string)registryKey.GetValue("BitsPerSample", "16-Bits"))
+                // An absent value gives "Samples16Bits", matching the field's initializer. Any
+                // other unknown text matches no case, and the field keeps its current value.
+                switch ((string)registryKey.GetValue("BitsPerSample", "Samples16Bits"))
                 {
                     case "Samples8Bits":
                         BitsPerSampleValue = VideoCaptureDevice.BitsPerSample.Samples8Bits;
