@@ -78,10 +78,7 @@ namespace VideoCaptureLibraryDemo.Tests
             Assert.That(Device.CaptureFileName, Is.EqualTo(before));
 
             string chosen = Path.Combine(folder, "chosen.avi");
-            WhenShown("Set Capture File", dialog =>
-            {
-                TypeFileName(dialog, chosen);
-            });
+            WhenShown("Set Capture File", dialog => TypeFileName(dialog, chosen));
             Click("setCaptureFileToolStripMenuItem");
             Assert.That(Settings.CaptureFilePath, Is.EqualTo(chosen));
             Assert.That(Device.CaptureFileName, Is.EqualTo(chosen));
@@ -98,10 +95,7 @@ namespace VideoCaptureLibraryDemo.Tests
         {
             Start();
             string chosen = Path.Combine(folder, "frame.bmp");
-            WhenShown("Set DIB File", dialog =>
-            {
-                TypeFileName(dialog, chosen);
-            });
+            WhenShown("Set DIB File", dialog => TypeFileName(dialog, chosen));
             Click("setDIBFileToolStripMenuItem");
             Assert.That(Settings.DIBFilePath, Is.EqualTo(chosen));
         }
