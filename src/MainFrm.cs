@@ -100,8 +100,9 @@ namespace VideoCaptureLibraryDemo
         private void InitializeSettings()
         {
             // An empty stored size means none was saved yet; the form then keeps its own size.
-            if (!Settings.Size.IsEmpty)
-                Size = Settings.Size;
+            System.Drawing.Size storedSize = Settings.Size;
+            if (!storedSize.IsEmpty)
+                Size = storedSize;
             Location = Settings.Location;
 
             alwaysOnTopToolStripMenuItem.Checked = Settings.AlwaysOnTop;

@@ -113,9 +113,10 @@ namespace VideoCaptureLibraryDemo.Tests
         }
 
         [Test]
-        public void AlwaysOnTopIsOnByDefaultAndTogglesTheWindowAndTheSetting()
+        public void FirstStartKeepsTheDesignedSizeAndAlwaysOnTopIsOnUntilToggled()
         {
             Start();
+            Assert.That(mainFrm.Width > mainFrm.MinimumSize.Width && mainFrm.Height > mainFrm.MinimumSize.Height, Is.True);
             Assert.That(mainFrm.TopMost, Is.True);
             Click("alwaysOnTopToolStripMenuItem");
             Assert.That(mainFrm.TopMost || Settings.AlwaysOnTop, Is.False);
