@@ -114,7 +114,7 @@ namespace VideoCaptureLibrary
                 Chunk("avih", () =>
                 {
                     writer.Write(MicrosecondsPerFrame);
-                    writer.Write((int)(frameBytes * 1000000L / Math.Max(1, MicrosecondsPerFrame)) + samplesPerSecond * BlockAlign);
+                    writer.Write((int)(frameBytes * 1000000L / MicrosecondsPerFrame) + samplesPerSecond * BlockAlign);
                     writer.Write(0);
                     writer.Write(KeyFrame);
                     writer.Write(frames);
