@@ -141,7 +141,7 @@ namespace VideoCaptureLibrary
 
         public void SetTimeIntervalBetweenPreviewFramesInMilliseconds(short milliseconds)
         {
-            previewTimer.Interval = Math.Max((short)1, milliseconds);
+            previewTimer.Interval = milliseconds;
         }
 
         public void StretchPreviewToCaptureWindow(bool stretch)
