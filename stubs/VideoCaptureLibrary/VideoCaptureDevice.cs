@@ -271,7 +271,13 @@ namespace VideoCaptureLibrary
             Bitmap previous = currentFrame;
             currentFrame = DrawFrame(frameSize);
             if (captureWindow != null)
-                captureWindow.Image = currentFrame;
+            {
+                // A 32-bit copy is shown: Mono's PictureBox draws a 24-bit bitmap only when it scales it
+                Image shown = captureWindow.Image;
+                captureWindow.Image = new Bitmap(currentFrame);
+                if (shown != null)
+                    shown.Dispose();
+            }
             if (previous != null)
                 previous.Dispose();
         }
