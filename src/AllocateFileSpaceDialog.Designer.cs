@@ -22,7 +22,7 @@ namespace VideoCaptureLibraryDemo
             // 
             // sizeNumericUpDown
             // 
-            sizeNumericUpDown.Location = new System.Drawing.Point(200, 12);
+            sizeNumericUpDown.Location = new System.Drawing.Point(222, 12);
             sizeNumericUpDown.Maximum = new decimal(new int[] { 2147, 0, 0, 0 });
             sizeNumericUpDown.Name = "sizeNumericUpDown";
             sizeNumericUpDown.Size = new System.Drawing.Size(72, 20);
@@ -31,7 +31,7 @@ namespace VideoCaptureLibraryDemo
             // okButton
             // 
             okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
-            okButton.Location = new System.Drawing.Point(116, 48);
+            okButton.Location = new System.Drawing.Point(138, 48);
             okButton.Name = "okButton";
             okButton.TabIndex = 1;
             okButton.Text = "OK";
@@ -39,7 +39,7 @@ namespace VideoCaptureLibraryDemo
             // cancelButton
             // 
             cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            cancelButton.Location = new System.Drawing.Point(197, 48);
+            cancelButton.Location = new System.Drawing.Point(219, 48);
             cancelButton.Name = "cancelButton";
             cancelButton.TabIndex = 2;
             cancelButton.Text = "Cancel";
@@ -48,7 +48,7 @@ namespace VideoCaptureLibraryDemo
             // 
             AcceptButton = okButton;
             CancelButton = cancelButton;
-            ClientSize = new System.Drawing.Size(284, 83);
+            ClientSize = new System.Drawing.Size(306, 83);
             Controls.Add(sizeLabel);
             Controls.Add(sizeNumericUpDown);
             Controls.Add(okButton);
