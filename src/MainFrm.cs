@@ -405,6 +405,7 @@ namespace VideoCaptureLibraryDemo
             }
             videoCaptureDevice.SetPreviewMode(previewToolStripMenuItem.Checked);
             Settings.Preview = previewToolStripMenuItem.Checked;
+            Settings.Overlay = overlayToolStripMenuItem.Checked;
         }
 
         //
@@ -425,6 +426,7 @@ namespace VideoCaptureLibraryDemo
             }
             videoCaptureDevice.SetOverlayMode(overlayToolStripMenuItem.Checked);
             Settings.Overlay = overlayToolStripMenuItem.Checked;
+            Settings.Preview = previewToolStripMenuItem.Checked;
         }
 
         //
