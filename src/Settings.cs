@@ -38,6 +38,7 @@ namespace VideoCaptureLibraryDemo
                 // gives 0, which puts the form at the screen's top-left corner.
                 LocationValue.X = (int)registryKey.GetValue("Left", 0);
                 LocationValue.Y = (int)registryKey.GetValue("Top", 0);
+                registryKey.Close();
                 return LocationValue;
             }
             set
@@ -50,6 +51,7 @@ namespace VideoCaptureLibraryDemo
                 RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("Software\\" + GetAssemblyInfo.AssemblyCompany + "\\" + GetAssemblyInfo.AssemblyProduct, true);
                 registryKey.SetValue("Left", LocationValue.X);
                 registryKey.SetValue("Top", LocationValue.Y);
+                registryKey.Close();
             }
         }
 
@@ -74,6 +76,7 @@ namespace VideoCaptureLibraryDemo
                 // size and must keep its own size.
                 SizeValue.Width = (int)registryKey.GetValue("Width", 0);
                 SizeValue.Height = (int)registryKey.GetValue("Height", 0);
+                registryKey.Close();
                 return SizeValue;
             }
             set
@@ -82,6 +85,7 @@ namespace VideoCaptureLibraryDemo
                 RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("Software\\" + GetAssemblyInfo.AssemblyCompany + "\\" + GetAssemblyInfo.AssemblyProduct, true);
                 registryKey.SetValue("Width", SizeValue.Width);
                 registryKey.SetValue("Height", SizeValue.Height);
+                registryKey.Close();
             }
         }
 
@@ -187,6 +191,7 @@ namespace VideoCaptureLibraryDemo
                 // bool.Parse reads them back ignoring case. An absent value defaults to "True",
                 // matching the field's initializer.
                 AlwaysOnTopValue = bool.Parse((string)registryKey.GetValue("AlwaysOnTop", "True"));
+                registryKey.Close();
                 return AlwaysOnTopValue;
             }
             set
@@ -196,6 +201,7 @@ namespace VideoCaptureLibraryDemo
                 // The value is stored as a string, not a DWORD, so the getter's bool.Parse can
                 // read it.
                 registryKey.SetValue("AlwaysOnTop", AlwaysOnTopValue.ToString());
+                registryKey.Close();
             }
         }
 
@@ -214,6 +220,7 @@ namespace VideoCaptureLibraryDemo
                 // An absent value returns the same default path as the field initializer, so both
                 // defaults stay in step. They must be changed together.
                 CaptureFilePathValue = (string)registryKey.GetValue("CaptureFilePath", "c:\\capture.avi");
+                registryKey.Close();
                 return CaptureFilePathValue;
             }
             set
@@ -221,6 +228,7 @@ namespace VideoCaptureLibraryDemo
                 CaptureFilePathValue = value;
                 RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("Software\\" + GetAssemblyInfo.AssemblyCompany + "\\" + GetAssemblyInfo.AssemblyProduct, true);
                 registryKey.SetValue("CaptureFilePath", CaptureFilePathValue);
+                registryKey.Close();
             }
         }
 
@@ -239,6 +247,7 @@ namespace VideoCaptureLibraryDemo
                 // Stored as a DWORD, so this cast relies on the setter having written an int. An
                 // absent value gives 0.
                 CaptureFileSizeValue = (int)registryKey.GetValue("CaptureFileSize", 0);
+                registryKey.Close();
                 return CaptureFileSizeValue;
             }
             set
@@ -246,6 +255,7 @@ namespace VideoCaptureLibraryDemo
                 CaptureFileSizeValue = value;
                 RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("Software\\" + GetAssemblyInfo.AssemblyCompany + "\\" + GetAssemblyInfo.AssemblyProduct, true);
                 registryKey.SetValue("CaptureFileSize", CaptureFileSizeValue);
+                registryKey.Close();
             }
         }
 
@@ -264,6 +274,7 @@ namespace VideoCaptureLibraryDemo
                 // An absent value falls back to the same bitmap path the field is initialized
                 // with.
                 DIBFilePathValue = (string)registryKey.GetValue("DIBFilePath", "c:\\capture.bmp");
+                registryKey.Close();
                 return DIBFilePathValue;
             }
             set
@@ -271,6 +282,7 @@ namespace VideoCaptureLibraryDemo
                 DIBFilePathValue = value;
                 RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("Software\\" + GetAssemblyInfo.AssemblyCompany + "\\" + GetAssemblyInfo.AssemblyProduct, true);
                 registryKey.SetValue("DIBFilePath", DIBFilePathValue);
+                registryKey.Close();
             }
         }
 
@@ -298,6 +310,7 @@ namespace VideoCaptureLibraryDemo
                         BitsPerSampleValue = VideoCaptureDevice.BitsPerSample.Samples16Bits;
                         break;
                 }
+                registryKey.Close();
                 return BitsPerSampleValue;
             }
             set
@@ -307,6 +320,7 @@ namespace VideoCaptureLibraryDemo
                 BitsPerSampleValue = value;
                 RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("Software\\" + GetAssemblyInfo.AssemblyCompany + "\\" + GetAssemblyInfo.AssemblyProduct, true);
                 registryKey.SetValue("BitsPerSample", BitsPerSampleValue.ToString());
+                registryKey.Close();
             }
         }
 
@@ -334,6 +348,7 @@ namespace VideoCaptureLibraryDemo
                         WaveChannelsValue = VideoCaptureDevice.WaveChannels.Stereo;
                         break;
                 }
+                registryKey.Close();
                 return WaveChannelsValue;
             }
             set
@@ -343,6 +358,7 @@ namespace VideoCaptureLibraryDemo
                 // Stored by enum name, so renaming a WaveChannels member strands earlier saved
                 // values in the getter's switch.
                 registryKey.SetValue("WaveChannels", WaveChannelsValue.ToString());
+                registryKey.Close();
             }
         }
 
@@ -362,6 +378,7 @@ namespace VideoCaptureLibraryDemo
                 // initializer. For example, 16-bit stereo at that rate is 22050 × 2 × 2 = 88200
                 // bytes per second.
                 SamplesPerSecondValue = (int)registryKey.GetValue("SamplesPerSecond", 22050);
+                registryKey.Close();
                 return SamplesPerSecondValue;
             }
             set
@@ -369,6 +386,7 @@ namespace VideoCaptureLibraryDemo
                 SamplesPerSecondValue = value;
                 RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("Software\\" + GetAssemblyInfo.AssemblyCompany + "\\" + GetAssemblyInfo.AssemblyProduct, true);
                 registryKey.SetValue("SamplesPerSecond", SamplesPerSecondValue);
+                registryKey.Close();
             }
         }
 
@@ -386,6 +404,7 @@ namespace VideoCaptureLibraryDemo
                 }
                 // An absent value gives 30, matching the field's initializer.
                 PreviewFrameRateValue = (int)registryKey.GetValue("PreviewFrameRate", 30);
+                registryKey.Close();
                 return PreviewFrameRateValue;
             }
             set
@@ -393,6 +412,7 @@ namespace VideoCaptureLibraryDemo
                 PreviewFrameRateValue = value;
                 RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("Software\\" + GetAssemblyInfo.AssemblyCompany + "\\" + GetAssemblyInfo.AssemblyProduct, true);
                 registryKey.SetValue("PreviewFrameRate", PreviewFrameRateValue);
+                registryKey.Close();
             }
         }
 
@@ -411,6 +431,7 @@ namespace VideoCaptureLibraryDemo
                 // Parsed from the "True"/"False" text the setter writes. An absent value reads as
                 // "False".
                 PreviewValue = bool.Parse((string)registryKey.GetValue("Preview", "False"));
+                registryKey.Close();
                 return PreviewValue;
             }
             set
@@ -418,6 +439,7 @@ namespace VideoCaptureLibraryDemo
                 PreviewValue = value;
                 RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("Software\\" + GetAssemblyInfo.AssemblyCompany + "\\" + GetAssemblyInfo.AssemblyProduct, true);
                 registryKey.SetValue("Preview", PreviewValue.ToString());
+                registryKey.Close();
             }
         }
 
@@ -435,6 +457,7 @@ namespace VideoCaptureLibraryDemo
                 }
                 // Same string-boolean storage as Preview. An absent value is "False".
                 OverlayValue = bool.Parse((string)registryKey.GetValue("Overlay", "False"));
+                registryKey.Close();
                 return OverlayValue;
             }
             set
@@ -442,6 +465,7 @@ namespace VideoCaptureLibraryDemo
                 OverlayValue = value;
                 RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("Software\\" + GetAssemblyInfo.AssemblyCompany + "\\" + GetAssemblyInfo.AssemblyProduct, true);
                 registryKey.SetValue("Overlay", OverlayValue.ToString());
+                registryKey.Close();
             }
         }
 
@@ -459,6 +483,7 @@ namespace VideoCaptureLibraryDemo
                 }
                 // Same string-boolean storage. An absent value is "False".
                 StretchValue = bool.Parse((string)registryKey.GetValue("Stretch", "False"));
+                registryKey.Close();
                 return StretchValue;
             }
             set
@@ -466,6 +491,7 @@ namespace VideoCaptureLibraryDemo
                 StretchValue = value;
                 RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("Software\\" + GetAssemblyInfo.AssemblyCompany + "\\" + GetAssemblyInfo.AssemblyProduct, true);
                 registryKey.SetValue("Stretch", StretchValue.ToString());
+                registryKey.Close();
             }
         }
 
@@ -484,6 +510,7 @@ namespace VideoCaptureLibraryDemo
                 // An absent value gives 30, matching the field initializer and the preview rate
                 // default.
                 CaptureFrameRateValue = (int)registryKey.GetValue("CaptureFrameRate", 30);
+                registryKey.Close();
                 return CaptureFrameRateValue;
             }
             set
@@ -491,6 +518,7 @@ namespace VideoCaptureLibraryDemo
                 CaptureFrameRateValue = value;
                 RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("Software\\" + GetAssemblyInfo.AssemblyCompany + "\\" + GetAssemblyInfo.AssemblyProduct, true);
                 registryKey.SetValue("CaptureFrameRate", CaptureFrameRateValue);
+                registryKey.Close();
             }
         }
 
@@ -509,6 +537,7 @@ namespace VideoCaptureLibraryDemo
                 // Same string-boolean storage. An absent value is "False", so a start time is
                 // ignored until this is set.
                 UseCaptureStartTimeValue = bool.Parse((string)registryKey.GetValue("UseCaptureStartTime", "False"));
+                registryKey.Close();
                 return UseCaptureStartTimeValue;
             }
             set
@@ -516,6 +545,7 @@ namespace VideoCaptureLibraryDemo
                 UseCaptureStartTimeValue = value;
                 RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("Software\\" + GetAssemblyInfo.AssemblyCompany + "\\" + GetAssemblyInfo.AssemblyProduct, true);
                 registryKey.SetValue("UseCaptureStartTime", UseCaptureStartTimeValue.ToString());
+                registryKey.Close();
             }
         }
 
@@ -536,6 +566,7 @@ namespace VideoCaptureLibraryDemo
                 // parse both use the current culture, so a saved value reads back only while the
                 // culture parses the same text.
                 CaptureStartTimeValue = DateTime.Parse((string)registryKey.GetValue("CaptureStartTime", DateTime.Now.ToString()));
+                registryKey.Close();
                 return CaptureStartTimeValue;
             }
             set
@@ -545,6 +576,7 @@ namespace VideoCaptureLibraryDemo
                 // DateTime.ToString() without a format keeps only whole seconds, so fractions of a
                 // second are lost when the value is saved and read again.
                 registryKey.SetValue("CaptureStartTime", CaptureStartTimeValue.ToString());
+                registryKey.Close();
             }
         }
 
@@ -563,6 +595,7 @@ namespace VideoCaptureLibraryDemo
                 // Same string-boolean storage. An absent value is "False", so CaptureTimeLimit has
                 // no effect until this is set.
                 UseCaptureTimeLimitValue = bool.Parse((string)registryKey.GetValue("UseCaptureTimeLimit", "False"));
+                registryKey.Close();
                 return UseCaptureTimeLimitValue;
             }
             set
@@ -570,6 +603,7 @@ namespace VideoCaptureLibraryDemo
                 UseCaptureTimeLimitValue = value;
                 RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("Software\\" + GetAssemblyInfo.AssemblyCompany + "\\" + GetAssemblyInfo.AssemblyProduct, true);
                 registryKey.SetValue("UseCaptureTimeLimit", UseCaptureTimeLimitValue.ToString());
+                registryKey.Close();
             }
         }
 
@@ -587,6 +621,7 @@ namespace VideoCaptureLibraryDemo
                 }
                 // Stored as a DWORD. An absent value gives 0, matching the field's initializer.
                 CaptureTimeLimitValue = (int)registryKey.GetValue("CaptureTimeLimit", 0);
+                registryKey.Close();
                 return CaptureTimeLimitValue;
             }
             set
@@ -594,6 +629,7 @@ namespace VideoCaptureLibraryDemo
                 CaptureTimeLimitValue = value;
                 RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("Software\\" + GetAssemblyInfo.AssemblyCompany + "\\" + GetAssemblyInfo.AssemblyProduct, true);
                 registryKey.SetValue("CaptureTimeLimit", CaptureTimeLimitValue);
+                registryKey.Close();
             }
         }
 
@@ -611,6 +647,7 @@ namespace VideoCaptureLibraryDemo
                 }
                 // Same string-boolean storage. An absent value is "False".
                 CaptureAudioValue = bool.Parse((string)registryKey.GetValue("CaptureAudio", "False"));
+                registryKey.Close();
                 return CaptureAudioValue;
             }
             set
@@ -618,6 +655,7 @@ namespace VideoCaptureLibraryDemo
                 CaptureAudioValue = value;
                 RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("Software\\" + GetAssemblyInfo.AssemblyCompany + "\\" + GetAssemblyInfo.AssemblyProduct, true);
                 registryKey.SetValue("CaptureAudio", CaptureAudioValue.ToString());
+                registryKey.Close();
             }
         }
     }
