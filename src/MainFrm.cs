@@ -35,7 +35,7 @@ namespace VideoCaptureLibraryDemo
             {
                 // A new instance is created on each pass because a failed pass frees the previous
                 // one. The event is subscribed again on the new instance.
-                videoCaptureDevice = new VideoCaptureLibrary.VideoCaptureDevice("Unregistered", "User", (Control)videoPictureBox);
+                videoCaptureDevice = new VideoCaptureLibrary.VideoCaptureDevice("Unregistered", "User", videoPictureBox);
                 videoCaptureDevice.CaptureDeviceWindowChanged += new VideoCaptureLibrary.VideoCaptureDevice.CaptureDeviceWindowChangedHandler(videoCaptureDevice_CaptureDeviceWindowChanged);
 
                 videoCaptureDevice.CreateCurrentControlCaptureWindow(0);
