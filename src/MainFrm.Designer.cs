@@ -328,7 +328,7 @@ namespace VideoCaptureLibraryDemo
             captureFramesToAVIFileToolStripMenuItem.Name = "captureFramesToAVIFileToolStripMenuItem";
             captureFramesToAVIFileToolStripMenuItem.Size = new System.Drawing.Size(240, 22);
             captureFramesToAVIFileToolStripMenuItem.Text = "Capture Frames To AVI File";
-            captureFramesToAVIFileToolStripMenuItem.Click += captureSingleFrameToAVIFileToolStripMenuItem_Click;
+            captureFramesToAVIFileToolStripMenuItem.Click += captureFramesToAVIFileToolStripMenuItem_Click;
             // 
             // captureSingleFrameToClipboardToolStripMenuItem
             // 

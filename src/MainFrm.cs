@@ -551,7 +551,7 @@ namespace VideoCaptureLibraryDemo
         //
         // Summary:
         //     Called when Capture Frames To AVI File menu item is clicked
-        private void captureSingleFrameToAVIFileToolStripMenuItem_Click(object sender, EventArgs e)
+        private void captureFramesToAVIFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Single-frame mode is entered before the modal dialog, which captures frames through
             // the device. It is cancelled only after the dialog closes.
