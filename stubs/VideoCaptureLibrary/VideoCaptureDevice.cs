@@ -284,7 +284,7 @@ namespace VideoCaptureLibrary
 
         public void CaptureSingleFrameToClipboard()
         {
-            Clipboard.SetImage(currentFrame);
+            Clipboard.SetImage(new Bitmap(currentFrame));
         }
 
         public void SaveCurrentFrameToDIBFile(string path)
